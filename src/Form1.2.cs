@@ -361,7 +361,9 @@ namespace EvmeVel
 
         private void FlatButton10_Click(object sender, EventArgs e)
         {
-
+            isYouTubeMusic = true;
+            panel8.Visible = true;
+            pnlResults.Visible = false;
         }
 
         private void FlatButton8_Click_1(object sender, EventArgs e)

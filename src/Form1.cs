@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,6 +22,128 @@ namespace EvmeVel
 {
     public partial class Form1 : Form
     {
+        private WMPLib.WindowsMediaPlayer Player;
+        private List<Musica> MyPlaylist = new List<Musica>();
+        private Random random = new Random();
+        private bool _tbClicked;
+        private bool bSeek;
+        private bool isYouTubeMusic;
+        private ChromiumWebBrowser chromeBrowser;
+
+        private const int WM_NCLBUTTONDOWN = 0xA1;
+
+        [DllImport("user32.dll")]
+        private static extern bool ReleaseCapture();
+
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
+        public Form1()
+        {
+            InitializeComponent();
+            Player = new WMPLib.WindowsMediaPlayer();
+            cmbTipoPesquisa.DisplayMember = "Key";
+            cmbTipoPesquisa.ValueMember = "Value";
+            cmbTipoPesquisa.DataSource = new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>("Vídeos", "EgIQAQ%3D%3D"),
+                new KeyValuePair<string, string>("Playlists", "EgIQAw%3D%3D")
+            };
+            chromeBrowser = new ChromiumWebBrowser("https://music.youtube.com");
+            chromeBrowser.Dock = DockStyle.Fill;
+            panel8.Controls.Add(chromeBrowser);
+            refresh();
+            backgroundWorker1.RunWorkerAsync();
+        }
+
+        private void refresh()
+        {
+            string pasta = Path.Combine(Application.StartupPath, "Playlists");
+            Directory.CreateDirectory(pasta);
+            listBox1.Items.Clear();
+            foreach (string arquivo in Directory.GetFiles(pasta, "*.txt"))
+            {
+                listBox1.Items.Add(Path.GetFileNameWithoutExtension(arquivo));
+            }
+        }
+
+        private void clearResult(Control control)
+        {
+            while (control.Controls.Count > 0)
+            {
+                control.Controls[0].Dispose();
+            }
+        }
+
+        private void JumpToRow(int rowNumber, bool shuffle = false)
+        {
+            rowNumber = (shuffle) ? random.Next(grdPlayList.RowCount) : rowNumber;
+            grdPlayList.ClearSelection();
+            grdPlayList.Rows[rowNumber].Selected = true;
+            grdPlayList.Focus();
+        }
+
+        private void AttemptPlay(string id)
+        {
+            try
+            {
+                using (WebClient webClient = new WebClient())
+                {
+                    webClient.Proxy = null;
+                    string result = Encoding.UTF8.GetString(webClient.DownloadData(Properties.Settings.Default.YouTubeSite + "/watch?v=" + id));
+                    JObject playerResponse = JObject.Parse(new Regex(Patterns.PlayerResponse).Match(result).Value);
+                    // The first audio stream of the player response is the one played.
+                    JToken audio = playerResponse["streamingData"]["adaptiveFormats"].First(format => ((string)format["mimeType"]).StartsWith("audio/"));
+                    Player.URL = (string)audio["url"];
+                    Player.controls.play();
+                    brTempo2.Value = 0;
+                    flatProgressBar1.Value = 0;
+                }
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void AddMusica(Musica musica)
+        {
+            MyPlaylist.Add(musica);
+            grdPlayList.DataSource = null;
+            grdPlayList.DataSource = MyPlaylist;
+            grdPlayList.Columns[1].Visible = false;
+            grdPlayList.Columns[2].Visible = false;
+            JumpToRowAndPlay(MyPlaylist.Count - 1);
+        }
+
+        public void LoadPlaylist(string id)
+        {
+            try
+            {
+                using (WebClient webClient = new WebClient())
+                {
+                    webClient.Proxy = null;
+                    string result = Encoding.UTF8.GetString(webClient.DownloadData(Properties.Settings.Default.YouTubeSite + "/playlist?list=" + id));
+                    MyPlaylist.Clear();
+                    foreach (Match video in new Regex(Patterns.PlaylistVideoRenderer).Matches(result))
+                    {
+                        string videoId = new Regex(Patterns.VideoID).Match(video.Value).Value;
+                        string videoName = Regex.Unescape(new Regex(Patterns.VideoName).Match(video.Value).Value);
+                        MyPlaylist.Add(new Musica(videoName, videoId, Properties.Settings.Default.ThumbnailSite + "/vi/" + videoId + "/hqdefault.jpg"));
+                    }
+                }
+                grdPlayList.DataSource = null;
+                grdPlayList.DataSource = MyPlaylist;
+                grdPlayList.Columns[1].Visible = false;
+                grdPlayList.Columns[2].Visible = false;
+                JumpToRowAndPlay(0);
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         private void TREN()
         {
             // Result rows take 80% of the results panel width, so a 500 px panel gives 400 px
@@ -36,7 +161,7 @@ namespace EvmeVel
                     // The gl and hl query values fix the region and language of the trending feed.
                     // The whole page is decoded as UTF-8 and then scanned with regexes, so nothing
                     // here parses the page structure.
-                    string result = Encoding.UTF8.GetString(webClient.DownloadData("https://youtube.com/feed/trending?gl=BR&hl=pt_BR"));
+                    string result = Encoding.UTF8.GetString(webClient.DownloadData(Properties.Settings.Default.YouTubeSite + "/feed/trending?gl=BR&hl=pt_BR"));
 
                     Regex regexVideoRBlock = new Regex(Patterns.VideoRendererBlock);
                     MatchCollection videoMatch = regexVideoRBlock.Matches(result);
@@ -65,7 +190,7 @@ namespace EvmeVel
                         pb.SizeMode = PictureBoxSizeMode.Zoom;
                         // Thumbnails load asynchronously, so the list appears before the images
                         // arrive.
-                        pb.LoadAsync("http://img.youtube.com/vi/" + videoId + "/hqdefault.jpg");
+                        pb.LoadAsync(Properties.Settings.Default.ThumbnailSite + "/vi/" + videoId + "/hqdefault.jpg");
 
                         // Type 0 marks a video entry. Regex.Unescape turns escape sequences copied
                         // from the page's embedded JSON back into plain characters.
@@ -104,7 +229,7 @@ namespace EvmeVel
                     webClient.Headers.Add("User-Agent", "Mozilla/4.0 (compatible; MSIE 5.01; Windows NT 5.0; .NET CLR 1.0.3705;)");
                     // The search text is read from txtBusca directly, not passed in, and is
                     // escaped for use in the URL.
-                    string result = Encoding.UTF8.GetString(webClient.DownloadData("https://www.youtube.com/results/?search_query=" + Uri.EscapeDataString(txtBusca.Text) + "&sp=" + tPesquisa));
+                    string result = Encoding.UTF8.GetString(webClient.DownloadData(Properties.Settings.Default.YouTubeSite + "/results/?search_query=" + Uri.EscapeDataString(txtBusca.Text) + "&sp=" + tPesquisa));
                     switch (type)
                     {
                         // Search for videos
@@ -129,7 +254,7 @@ namespace EvmeVel
                                 PictureBox pb = new PictureBox();
                                 pb.Size = new Size(90, 50);
                                 pb.SizeMode = PictureBoxSizeMode.Zoom;
-                                pb.LoadAsync("http://img.youtube.com/vi/" + videoId + "/hqdefault.jpg");
+                                pb.LoadAsync(Properties.Settings.Default.ThumbnailSite + "/vi/" + videoId + "/hqdefault.jpg");
 
                                 lblPlaylist lblPlaylist = new lblPlaylist(videoId, 0, Regex.Unescape(videoName));
                                 lblPlaylist.Width = result3;
@@ -271,9 +396,10 @@ namespace EvmeVel
 
         private void JumpToRowAndPlay(int rowNumber, bool shuffle = false) 
         {
-            // In shuffle mode the passed row is ignored. random.Next(RowCount - 1) yields 0 to
-            // RowCount - 2; with 5 rows that is 0 to 3.
-            rowNumber = (shuffle) ? random.Next(grdPlayList.RowCount - 1) : rowNumber;
+            // In shuffle mode the passed row is ignored. random.Next(RowCount) yields 0 to
+            // RowCount - 1; with 5 rows that is 0 to 4.
+            rowNumber = (shuffle) ? random.Next(grdPlayList.RowCount) : rowNumber;
+            grdPlayList.ClearSelection();
             grdPlayList.Rows[rowNumber].Selected = true;
             grdPlayList.Focus();
             // Column 1 holds the value handed to AttemptPlay. It is hidden in the grid but still
@@ -326,11 +452,11 @@ namespace EvmeVel
                     {
                         // This text is overwritten on every Pausetext_Tick, which syncs it from
                         // the real play state.
-                        btPlayPause.Text = "Pause";
+                        btPlayPause.Text = "Play";
                         Player.controls.pause();
                         break;
                     }
-                    btPlayPause.Text = "Play";
+                    btPlayPause.Text = "Pause";
                     Player.controls.play();
                     break;
                 case "btNext":
