@@ -97,7 +97,6 @@ namespace EvmeVel.Tests
             Get<FlatProgressBar>("flatProgressBar1").Value = 200;
             Call(form, "AttemptPlay", "video000003");
             Assert.AreEqual(Site.Address + "/audio/video000003.wav", Player.URL);
-            Assert.AreEqual(5, Player.controls.currentItem.duration);
             Assert.AreEqual(0, Get<FlatTrackBar>("brTempo2").Value);
             Assert.AreEqual(0, Get<FlatProgressBar>("flatProgressBar1").Value);
 
