@@ -15,18 +15,19 @@ namespace EvmeVel
         void BackgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // This loop has no exit, so the worker runs until its thread ends. On every pass it
-            // rewrites the play/pause button caption from the player's current state.
+            // rewrites the play/pause button caption from the player's current state, through
+            // Invoke, on the thread that owns the button.
             while (true)
             {
                 // Only the playing state picks the first caption. Paused, stopped and every other
                 // state fall through to the second.
                 if (Player.playState == WMPLib.WMPPlayState.wmppsPlaying)
                 {
-                    btPlayPause.Text = Module.Reload("ABGPROTECT - HOW ABOUT YOU FUCK OFF ", -540158683, 3);
+                    btPlayPause.Invoke(new Action(() => btPlayPause.Text = Module.Reload("ABGPROTECT - HOW ABOUT YOU FUCK OFF ", -540158683, 3)));
                 }
                 else
                 {
-                    btPlayPause.Text = Module.Reload("ABGPROTECT - HOW ABOUT YOU FUCK OFF ", -540158680, 3);
+                    btPlayPause.Invoke(new Action(() => btPlayPause.Text = Module.Reload("ABGPROTECT - HOW ABOUT YOU FUCK OFF ", -540158680, 3)));
                 }
             }
         }

@@ -102,7 +102,7 @@ namespace EvmeVel
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(e.ToString(), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -140,7 +140,7 @@ namespace EvmeVel
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(e.ToString(), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -205,9 +205,9 @@ namespace EvmeVel
             }
             catch (Exception e)
             {
-                // Any failure in download or parsing ends up here and shows only the stack trace.
-                // Rows added before the failure stay in the panel.
-                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Any failure in download or parsing ends up here and shows the message and the
+                // stack trace. Rows added before the failure stay in the panel.
+                System.Windows.Forms.MessageBox.Show(e.ToString(), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace EvmeVel
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.StackTrace, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(e.ToString(), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void TxtBusca_KeyUp(object sender, KeyEventArgs e)
@@ -415,10 +415,10 @@ namespace EvmeVel
             {
                 int selectedRowIndex = (grdPlayList.SelectedRows.Count > 0) ? grdPlayList.SelectedRows[0].Index : -1;
                 // RowCount - 1 is treated as the last playable index. When that row is reached,
-                // playback continues only in shuffle mode.
+                // playback continues only in shuffle mode, and only while the list has rows.
                 if (selectedRowIndex >= (grdPlayList.RowCount - 1))
                 {
-                    if (cbShuffle.Checked)
+                    if (cbShuffle.Checked && grdPlayList.RowCount > 0)
                     {
                         JumpToRowAndPlay(selectedRowIndex, cbShuffle.Checked);
                     }
@@ -434,10 +434,10 @@ namespace EvmeVel
 
             FlatButton senderButton = (FlatButton)sender;
             int selectedRowIndex = (grdPlayList.SelectedRows.Count > 0) ? grdPlayList.SelectedRows[0].Index : -1;
-            // IsFirstItem is true at or past the final row, and IsLastItem is true at row 0.
-            // Previous is blocked at row 0 and Next at the final row.
+            // IsFirstItem is true at or past the final row, and IsLastItem is true at row 0 or
+            // with no row selected. Previous is blocked there and Next at the final row.
             bool IsFirstItem = (selectedRowIndex >= (grdPlayList.RowCount - 1));
-            bool IsLastItem = (selectedRowIndex == 0);
+            bool IsLastItem = (selectedRowIndex <= 0);
 
             switch (senderButton.Name)
             {

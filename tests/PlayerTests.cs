@@ -45,6 +45,10 @@ namespace EvmeVel.Tests
             Click("btPrevious");
             Assert.AreEqual(1, Row());
             Assert.AreEqual(Site.Address + "/audio/video000002.wav", Player.URL);
+
+            Get<DataGridView>("grdPlayList").ClearSelection();
+            Click("btPrevious");
+            Assert.AreEqual(Site.Address + "/audio/video000002.wav", Player.URL);
         }
 
         [Test]
@@ -70,6 +74,16 @@ namespace EvmeVel.Tests
             }
             Assert.AreEqual(2, Row());
             Assert.AreEqual(WMPPlayState.wmppsPlaying, Player.playState);
+
+            DataGridView grid = Get<DataGridView>("grdPlayList");
+            while (grid.RowCount > 0)
+            {
+                grid.Rows[0].Selected = true;
+                Click("label10");
+            }
+            Player.controls.currentPosition = 5;
+            Tick("timerNextSong");
+            Assert.AreEqual(WMPPlayState.wmppsStopped, Player.playState);
         }
 
         [Test]
