@@ -148,7 +148,7 @@ namespace EvmeVel
         {
             // Result rows take 80% of the results panel width, so a 500 px panel gives 400 px
             // labels. The value is read before the panel is cleared.
-            int result3 = Convert.ToInt32(this.pnlResults.Width * 0.8);
+            int labelWidth = Convert.ToInt32(this.pnlResults.Width * 0.8);
             try
             {
                
@@ -173,7 +173,7 @@ namespace EvmeVel
                         string matchVal = videoR.ToString();
 
                         Regex rgxvidName = new Regex(Patterns.VideoName);
-                        Match mtchvidName = rgxvidName.Match(matchVal); ;
+                        Match mtchvidName = rgxvidName.Match(matchVal);
                         string videoName = mtchvidName.Value;
 
                         Regex rgxvidId = new Regex(Patterns.VideoID);
@@ -195,7 +195,7 @@ namespace EvmeVel
                         // Type 0 marks a video entry. Regex.Unescape turns escape sequences copied
                         // from the page's embedded JSON back into plain characters.
                         lblPlaylist lblPlaylist = new lblPlaylist(videoId, 0, Regex.Unescape(videoName));
-                        lblPlaylist.Width = result3;
+                        lblPlaylist.Width = labelWidth;
                         pnlResults.Controls.Add(lblPlaylist);
                         // The label is added before its thumbnail, so each video takes two
                         // consecutive controls in the panel.
@@ -217,7 +217,7 @@ namespace EvmeVel
         /// </summary>
         private void busca(String tPesquisa, int type)
         {
-            int result3 = Convert.ToInt32(this.pnlResults.Width * 0.8);
+            int labelWidth = Convert.ToInt32(this.pnlResults.Width * 0.8);
             try
             {
 
@@ -241,7 +241,7 @@ namespace EvmeVel
                                 string matchVal = videoR.ToString();
 
                                 Regex rgxvidName = new Regex(Patterns.VideoName);
-                                Match mtchvidName = rgxvidName.Match(matchVal); ;
+                                Match mtchvidName = rgxvidName.Match(matchVal);
                                 string videoName = mtchvidName.Value;
 
                                 Regex rgxvidId = new Regex(Patterns.VideoID);
@@ -257,7 +257,7 @@ namespace EvmeVel
                                 pb.LoadAsync(Properties.Settings.Default.ThumbnailSite + "/vi/" + videoId + "/hqdefault.jpg");
 
                                 lblPlaylist lblPlaylist = new lblPlaylist(videoId, 0, Regex.Unescape(videoName));
-                                lblPlaylist.Width = result3;
+                                lblPlaylist.Width = labelWidth;
                                 pnlResults.Controls.Add(lblPlaylist);
                                 pnlResults.Controls.Add(pb);
                             }
@@ -270,17 +270,17 @@ namespace EvmeVel
                             {
                                 var matchVal = playlist.ToString();
 
-                                Regex rgxvidName = new Regex(Patterns.PlaylistName);
-                                Match mtchvidName = rgxvidName.Match(matchVal);
+                                Regex rgxPlaylistName = new Regex(Patterns.PlaylistName);
+                                Match mtchPlaylistName = rgxPlaylistName.Match(matchVal);
 
                                 Regex videoCount = new Regex(Patterns.PlaylistVideoCount);
                                 Match mvideoCount = videoCount.Match(matchVal);
 
-                                Regex rgxvidId = new Regex(Patterns.PlaylistID);
+                                Regex rgxPlaylistId = new Regex(Patterns.PlaylistID);
                                 // Type 1 marks a playlist entry. Playlist rows have no thumbnail,
                                 // so each one takes a single control.
-                                lblPlaylist lblPlaylist = new lblPlaylist(rgxvidId.Match(matchVal).Value, 1, Regex.Unescape(mtchvidName.Value + " --- " + mvideoCount.Value + " Videos"));
-                                lblPlaylist.Width = result3;
+                                lblPlaylist lblPlaylist = new lblPlaylist(rgxPlaylistId.Match(matchVal).Value, 1, Regex.Unescape(mtchPlaylistName.Value + " --- " + mvideoCount.Value + " Videos"));
+                                lblPlaylist.Width = labelWidth;
                                 pnlResults.Controls.Add(lblPlaylist);
                             }
                             break;
@@ -350,7 +350,7 @@ namespace EvmeVel
                     brTempo2.Maximum = (int)Player.controls.currentItem.duration;
                     brTempo2.Value = (int)Player.controls.currentPosition;
 
-                    TimeSpan ts = TimeSpan.FromSeconds((double)brTempo2.Value);
+                    TimeSpan ts = TimeSpan.FromSeconds(brTempo2.Value);
                     TimeSpan total = TimeSpan.FromSeconds(Player.controls.currentItem.duration);
 
                     // Times are shown as mm:ss from TimeSpan parts.
@@ -434,15 +434,15 @@ namespace EvmeVel
 
             FlatButton senderButton = (FlatButton)sender;
             int selectedRowIndex = (grdPlayList.SelectedRows.Count > 0) ? grdPlayList.SelectedRows[0].Index : -1;
-            // IsFirstItem is true at or past the final row, and IsLastItem is true at row 0 or
-            // with no row selected. Previous is blocked there and Next at the final row.
-            bool IsFirstItem = (selectedRowIndex >= (grdPlayList.RowCount - 1));
-            bool IsLastItem = (selectedRowIndex <= 0);
+            // IsLastRow is true at or past the final row, and IsFirstRow is true at row 0 or
+            // with no row selected. Previous is blocked at the first row and Next at the last.
+            bool IsLastRow = (selectedRowIndex >= (grdPlayList.RowCount - 1));
+            bool IsFirstRow = (selectedRowIndex <= 0);
 
             switch (senderButton.Name)
             {
                 case "btPrevious":
-                    if (!IsLastItem)
+                    if (!IsFirstRow)
                     {
                         JumpToRowAndPlay((selectedRowIndex - 1), cbShuffle.Checked);
                     }
@@ -460,7 +460,7 @@ namespace EvmeVel
                     Player.controls.play();
                     break;
                 case "btNext":
-                    if (!IsFirstItem)
+                    if (!IsLastRow)
                     {
                         JumpToRowAndPlay((selectedRowIndex + 1), cbShuffle.Checked);
                     }
@@ -572,9 +572,8 @@ namespace EvmeVel
 
         private void CbShuffle_CheckedChanged(object sender, EventArgs e)
         {
-            int rc = grdPlayList.Rows.Count;
             // The window title is set to the row count each time shuffle is toggled.
-            this.Text = rc.ToString();
+            this.Text = grdPlayList.Rows.Count.ToString();
         }
 
         private void BrTempo2_ValueChanged(object sender, EventArgs e)
