@@ -173,11 +173,11 @@ namespace EvmeVel
                 // and the search runs.
                 System.Threading.Thread.Sleep(100);
                 pnlResults.Controls.Clear();
-                var search = (string)cmbTipoPesquisa.SelectedValue;
-                // Selected index 0 maps to model 1 and any later index maps to model 2. The index
-                // was set just above, so this button always searches with model 2.
-                var model = cmbTipoPesquisa.SelectedIndex > 0 ? 2 : 1;
-                busca(search, model);
+                var tPesquisa = (string)cmbTipoPesquisa.SelectedValue;
+                // Selected index 0 maps to type 1 and any later index maps to type 2. The index
+                // was set just above, so this button always searches with type 2.
+                var type = cmbTipoPesquisa.SelectedIndex > 0 ? 2 : 1;
+                busca(tPesquisa, type);
             }
         }
 
@@ -191,10 +191,10 @@ namespace EvmeVel
                 cmbTipoPesquisa.SelectedIndex = 0;
                 System.Threading.Thread.Sleep(100);
                 pnlResults.Controls.Clear();
-                var search = (string)cmbTipoPesquisa.SelectedValue;
-                // Index 0 was set just above, so this button always searches with model 1.
-                var model = cmbTipoPesquisa.SelectedIndex > 0 ? 2 : 1;
-                busca(search, model);
+                var tPesquisa = (string)cmbTipoPesquisa.SelectedValue;
+                // Index 0 was set just above, so this button always searches with type 1.
+                var type = cmbTipoPesquisa.SelectedIndex > 0 ? 2 : 1;
+                busca(tPesquisa, type);
             }
         }
 
@@ -223,11 +223,11 @@ namespace EvmeVel
         {
             if (grdPlayList.SelectedRows.Count > 0)
             {
-                int idToRemove = grdPlayList.SelectedRows[0].Index;
+                int selectedRowIndex = grdPlayList.SelectedRows[0].Index;
 
                 // The row index is used directly as the list index. This relies on the grid rows
                 // being in the same order as MyPlaylist.
-                MyPlaylist.RemoveAt(idToRemove);
+                MyPlaylist.RemoveAt(selectedRowIndex);
                 // Setting the source to null and back makes the grid rebuild its rows from the
                 // list's current contents. The rebuild also regenerates the columns, so columns 1
                 // and 2 have to be hidden again after every rebind.
@@ -251,15 +251,15 @@ namespace EvmeVel
                 {
                     // The original index is kept so that the moved row can be reselected one place
                     // further down after the rebind.
-                    int RowId = grdPlayList.SelectedRows[0].Index;
-                    Musica aux = MyPlaylist[grdPlayList.SelectedRows[0].Index];
+                    int rowIndex = grdPlayList.SelectedRows[0].Index;
+                    Musica musica = MyPlaylist[grdPlayList.SelectedRows[0].Index];
                     MyPlaylist.RemoveAt(grdPlayList.SelectedRows[0].Index);
-                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index + 1, aux);
+                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index + 1, musica);
                     grdPlayList.DataSource = null;
                     grdPlayList.DataSource = MyPlaylist;
                     grdPlayList.Columns[1].Visible = false;
                     grdPlayList.Columns[2].Visible = false;
-                    JumpToRow(RowId + 1, false);
+                    JumpToRow(rowIndex + 1, false);
 
 
                 }
@@ -421,9 +421,9 @@ namespace EvmeVel
         {
             if (grdPlayList.SelectedRows.Count > 0)
             {
-                int idToRemove = grdPlayList.SelectedRows[0].Index;
+                int selectedRowIndex = grdPlayList.SelectedRows[0].Index;
 
-                MyPlaylist.RemoveAt(idToRemove);
+                MyPlaylist.RemoveAt(selectedRowIndex);
                 grdPlayList.DataSource = null;
                 grdPlayList.DataSource = MyPlaylist;
 
@@ -440,15 +440,15 @@ namespace EvmeVel
                 // the list.
                 if (grdPlayList.SelectedRows[0].Index < grdPlayList.RowCount - 1)
                 {
-                    int RowId = grdPlayList.SelectedRows[0].Index;
-                    Musica aux = MyPlaylist[grdPlayList.SelectedRows[0].Index];
+                    int rowIndex = grdPlayList.SelectedRows[0].Index;
+                    Musica musica = MyPlaylist[grdPlayList.SelectedRows[0].Index];
                     MyPlaylist.RemoveAt(grdPlayList.SelectedRows[0].Index);
-                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index + 1, aux);
+                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index + 1, musica);
                     grdPlayList.DataSource = null;
                     grdPlayList.DataSource = MyPlaylist;
                     grdPlayList.Columns[1].Visible = false;
                     grdPlayList.Columns[2].Visible = false;
-                    JumpToRow(RowId + 1, false);
+                    JumpToRow(rowIndex + 1, false);
 
 
                 }
@@ -463,10 +463,10 @@ namespace EvmeVel
                 // negative.
                 if (grdPlayList.SelectedRows[0].Index > 0)
                 {
-                    int RowId = grdPlayList.SelectedRows[0].Index;
-                    Musica aux = MyPlaylist[grdPlayList.SelectedRows[0].Index];
+                    int rowIndex = grdPlayList.SelectedRows[0].Index;
+                    Musica musica = MyPlaylist[grdPlayList.SelectedRows[0].Index];
                     MyPlaylist.RemoveAt(grdPlayList.SelectedRows[0].Index);
-                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index - 1, aux);
+                    MyPlaylist.Insert(grdPlayList.SelectedRows[0].Index - 1, musica);
 
                     // The rebind here also recreates columns, which is why the visibility lines
                     // that follow must stay after it.
@@ -476,7 +476,7 @@ namespace EvmeVel
                     grdPlayList.Columns[2].Visible = false;
                     // The moved item now sits one row above its old place, so that row is
                     // reselected.
-                    JumpToRow(RowId - 1, false);
+                    JumpToRow(rowIndex - 1, false);
 
 
                 }
@@ -525,10 +525,10 @@ namespace EvmeVel
 
         private void Label7_Click(object sender, EventArgs e)
         {
-            CreatePlaylist mp = new CreatePlaylist();
+            CreatePlaylist createPlaylist = new CreatePlaylist();
             // ShowDialog blocks until the dialog closes. The playlist list is not reloaded here
             // afterwards.
-            mp.ShowDialog();
+            createPlaylist.ShowDialog();
 
         }
     }
